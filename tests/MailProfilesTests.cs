@@ -26,7 +26,8 @@ namespace OLmailRestore.Tests
         #region Helpers
 
         /// <summary>
-        /// Adds a profile whose first subkey holds another value; a second subkey holds the path.
+        /// Adds a profile with two subkeys; the one listed last holds the path, so an earlier one
+        /// lacks it whatever order the registry lists them in.
         /// </summary>
         private string AddProfile(string sSuffix, string sPstPath)
         {
@@ -34,13 +35,12 @@ namespace OLmailRestore.Tests
             oCreated.Add(sName);
             using (RegistryKey oProfile = Registry.CurrentUser.CreateSubKey(REG_PATH + "\\" + sName))
                 {
-                using (RegistryKey oKey = oProfile.CreateSubKey("subkey0"))
-                    {
-                    oKey.SetValue("001e3001", "other");
-                }
+                oProfile.CreateSubKey("subkey0").Close();
+                oProfile.CreateSubKey("subkey1").Close();
                 if (sPstPath != null)
                     {
-                    using (RegistryKey oKey = oProfile.CreateSubKey("subkey1"))
+                    string[] sSubkeys = oProfile.GetSubKeyNames();
+                    using (RegistryKey oKey = oProfile.OpenSubKey(sSubkeys[sSubkeys.Length - 1], true))
                         {
                         oKey.SetValue("001f6700", Encoding.Unicode.GetBytes(sPstPath + "\0"), RegistryValueKind.Binary);
                     }
@@ -86,10 +86,11 @@ namespace OLmailRestore.Tests
         [Fact]
         public void GetMailProfileForPstFile_FindsTheProfileThatUsesThePath()
         {
+            string sPath = @"C:\Mail\work" + sPrefix + ".pst";
             AddProfile("home", @"C:\Mail\home.pst");
-            string sWork = AddProfile("work", @"C:\Mail\work" + sPrefix + ".pst");
+            string sWork = AddProfile("work", sPath);
 
-            Assert.Equal(sWork, oProfiles.GetMailProfileForPstFile(@"C:\Mail\work" + sPrefix + ".pst"));
+            Assert.Equal(sWork, oProfiles.GetMailProfileForPstFile(sPath));
             Assert.Equal(string.Empty, oProfiles.GetMailProfileForPstFile(@"C:\Mail\none" + sPrefix + ".pst"));
         }
     }

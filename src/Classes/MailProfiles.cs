@@ -32,8 +32,7 @@ namespace OLmailRestore.Classes
         /// </summary>
         public void GetMailProfiles()
         {
-            RegistryKey oProfileRoot = Registry.CurrentUser.OpenSubKey(REG_PATH);
-
+            using (RegistryKey oProfileRoot = Registry.CurrentUser.OpenSubKey(REG_PATH))
             if (oProfileRoot != null)
                 {
                 foreach (string sProfileFound in oProfileRoot.GetSubKeyNames())
@@ -56,14 +55,12 @@ namespace OLmailRestore.Classes
         {
             string sRegProfilePath = string.Format("{0}\\{1}", REG_PATH, profileName);            
             
-            RegistryKey oProfile = Registry.CurrentUser.OpenSubKey(sRegProfilePath);
-
+            using (RegistryKey oProfile = Registry.CurrentUser.OpenSubKey(sRegProfilePath))
             if (oProfile != null)
                 {
                 foreach (string sProfileKey in oProfile.GetSubKeyNames())
                     {
-                    RegistryKey oProfileKey = Registry.CurrentUser.OpenSubKey(string.Format("{0}\\{1}", sRegProfilePath, sProfileKey));
-
+                    using (RegistryKey oProfileKey = Registry.CurrentUser.OpenSubKey(string.Format("{0}\\{1}", sRegProfilePath, sProfileKey)))
                     if (oProfileKey != null)
                         {
                         // 001f6700 contains the path to the users .pst.                  
@@ -92,8 +89,7 @@ namespace OLmailRestore.Classes
         /// </summary>
         public string GetMailProfileForPstFile(string pstPath)
         {
-            RegistryKey oProfileRoot = Registry.CurrentUser.OpenSubKey(REG_PATH);
-
+            using (RegistryKey oProfileRoot = Registry.CurrentUser.OpenSubKey(REG_PATH))
             if (oProfileRoot != null)
                 {
                 foreach (string sProfileFound in oProfileRoot.GetSubKeyNames())

@@ -69,12 +69,9 @@ namespace OLmailRestore.Classes
                         if (oPath != null)
                             {
                             byte[] bPath = (byte[])oPath;
-                            Encoding enc = Encoding.Unicode;
                             // The value is UTF-16LE bytes with a null terminator, e.g. 43 00 3A 00
                             // … 00 00 gives "C:…" without the trailing '\0'.
-                            string strPath = enc.GetString(bPath).TrimEnd('\0');
-
-                            return strPath;
+                            return Encoding.Unicode.GetString(bPath).TrimEnd('\0');
                         }
                     }
                 }
